@@ -3,6 +3,15 @@ using Xunit;
 public class MenuTests : Game
 {
 	[Fact]
+	public void SplashFliesByAndReachesHomeByItself()
+	{
+		Start("Splash");
+		Do("frames 300");
+		Assert.Equal("Home", Scene);
+		Assert.Contains("Bird: Animation.Play(Open)", printed);
+	}
+
+	[Fact]
 	public void ShopRefusesAShieldWhenAirMilesAreShortThenSellsOne()
 	{
 		Start("Shop");
