@@ -30,5 +30,11 @@ public class Citycam : MonoBehaviour
             pos.z = CityMovement.playerz - 2;
             transform.position = pos;
         }
+        // The run has ended: show its result.
+        if (Stats.de == 1)
+        {
+            Loading.load = 1;
+            Application.LoadLevel("Gameover");
+        }
     }
 }

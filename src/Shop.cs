@@ -120,11 +120,9 @@ public class Shop : MonoBehaviour
 			GUI.Label(new Rect((UnityEngine.Screen.width / 1.75f), (UnityEngine.Screen.height / 2.27f), (size / 2.5f), (size / 2.5f)), string.Empty, am);
 			if (GUI.Button(new Rect((UnityEngine.Screen.width / 1.97f), sy, (size * 2), (size / 2)), string.Empty, upgrade))
 			{
-				// This row charges 5000 from "xp", which differs from the "2500" shown in its
-				// price label.
-				if (!(PlayerPrefs.GetFloat("xp") < 5000))
+				if (!(PlayerPrefs.GetFloat("xp") < 2500))
 				{
-					PlayerPrefs.SetFloat("xp", (UnityEngine.PlayerPrefs.GetFloat("xp") - 5000));
+					PlayerPrefs.SetFloat("xp", (UnityEngine.PlayerPrefs.GetFloat("xp") - 2500));
 					PlayerPrefs.SetFloat("stimer", (UnityEngine.PlayerPrefs.GetFloat("stimer") + 1));
 				}
 			}

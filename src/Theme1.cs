@@ -98,13 +98,13 @@ public class Theme1 : MonoBehaviour
 				PlayerPrefs.SetFloat("Green",1);
 			}
 		}
-		// The dangling else binds to the inner Stats.TT test, so both inner branches show GLScore
+		// The dangling else binds to the inner Stats.TT test, so it shows the TT best GLTTScore,
 		// and the outer else covers the locked state.
 		if(PlayerPrefs.GetFloat("Green") > 0)
 			if(Stats.TT == 0)
 				GUI.Label (new Rect(Screen.width/1.72f,Screen.height/1.51f,swidth,swidth/6)," "+PlayerPrefs.GetFloat("GLScore"), score);
 		else
-			GUI.Label (new Rect(Screen.width/1.72f,Screen.height/1.51f,swidth,swidth/6)," "+PlayerPrefs.GetFloat("GLScore"), score);
+			GUI.Label (new Rect(Screen.width/1.72f,Screen.height/1.51f,swidth,swidth/6)," "+PlayerPrefs.GetFloat("GLTTScore"), score);
 		else
 		{			
 			GUI.Label (new Rect(Screen.width/1.72f,Screen.height/1.51f,swidth,swidth/6),"5000 ", score);
@@ -135,12 +135,12 @@ public class Theme1 : MonoBehaviour
 				PlayerPrefs.SetFloat("Rock",1);
 			}
 		}
-		// As with Green, both inner branches show RLScore, whatever the value of Stats.TT.
+		// As with Green, the inner else shows the TT best RLTTScore when Stats.TT is not 0.
 		if(PlayerPrefs.GetFloat("Rock") > 0)
 			if(Stats.TT == 0)
 				GUI.Label (new Rect(Screen.width/1.22f,Screen.height/1.56f,swidth,swidth/6)," "+PlayerPrefs.GetFloat("RLScore"), score);
 		else
-			GUI.Label (new Rect(Screen.width/1.22f,Screen.height/1.56f,swidth,swidth/6)," "+PlayerPrefs.GetFloat("RLScore"), score);
+			GUI.Label (new Rect(Screen.width/1.22f,Screen.height/1.56f,swidth,swidth/6)," "+PlayerPrefs.GetFloat("RLTTScore"), score);
 		else
 		{			
 			GUI.Label (new Rect(Screen.width/1.22f,Screen.height/1.56f,swidth,swidth/6),"5000 ", score);
