@@ -89,6 +89,10 @@ public static class Program
 				Engine.Touch(words[1], command == "crash");
 				Frames(1);
 				return true;
+			case "background" when words.Length == 1:
+				Engine.Background();
+				Frames(1);
+				return true;
 			case "quit" when words.Length == 1:
 				Application.Quit();
 				return true;

@@ -122,7 +122,12 @@ public class RunTests : Game
 		Assert.Equal(3, Texts("text").Length);
 		Click("resume");
 		Assert.Equal(0, Stats.p);
-		Click("pause");
+		Do("background");
+		Assert.Equal(1, Stats.p);
+		z = Player.transform.position.z;
+		Do("frames 5");
+		Assert.Equal(z, Player.transform.position.z);
+		Assert.Single(Texts("resume"));
 		Click("home");
 		Assert.Equal("Home", Scene);
 	}

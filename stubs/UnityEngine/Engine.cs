@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine (UnityEngine), which is not rebuilt here: the bare engine loop that
 // runs the game's scripts in Unity's order. On a scene load every component gets Awake, then Start
 // before its first Update; each frame Update on all, then LateUpdate on all, then one OnGUI pass;
-// Destroy and LoadLevel take effect at the end of the frame. Statics live on.
+// Destroy and LoadLevel take effect at the end of the frame; OnApplicationPause when the app is sent
+// to the background. Statics live on.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -169,6 +170,13 @@ namespace UnityEngine
 			object[] args = { solid ? new Collision { gameObject = thing } : thing.Add(new Collider()) };
 			foreach (MonoBehaviour script in player.components.OfType<MonoBehaviour>())
 				Call(script, solid ? "OnCollisionEnter" : "OnTriggerEnter", args);
+		}
+
+		/// <summary>The app is sent to the background: every script gets OnApplicationPause.</summary>
+		public static void Background()
+		{
+			foreach (MonoBehaviour script in Scripts(false))
+				Call(script, "OnApplicationPause");
 		}
 
 		public static void Press(KeyCode key)
