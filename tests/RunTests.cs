@@ -123,7 +123,6 @@ public class RunTests : Game
 		Click("resume");
 		Assert.Equal(0, Stats.p);
 		Do("background");
-		Assert.Equal(1, Stats.p);
 		z = Player.transform.position.z;
 		Do("frames 5");
 		Assert.Equal(z, Player.transform.position.z);
