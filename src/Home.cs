@@ -126,7 +126,7 @@ public class Home : MonoBehaviour {
 			GUI.Label (new Rect (Screen.width/4.17f, Screen.height/3.32f,Screen.width/1.92f,Screen.height/10.8f),"",Gmode);
 		// Left half of the lower screen starts the city run; the right button starts the landscape
 		// run with higher speed and slower turning.
-		if(GUI.Button (new Rect (0, Screen.height/2,Screen.width/2.5f,Screen.height/2)," ",home))
+		if(GUI.Button (new Rect (0, Screen.height/2,Screen.width/2.5f,Screen.height/2)," ",home) && hm ==1)
 		{
 			Resources.UnloadUnusedAssets ();
 			c = 1;
@@ -138,7 +138,7 @@ public class Home : MonoBehaviour {
 			Stats.p = 0;
 			
 		}
-		if(GUI.Button (new Rect (Screen.width/1.67f, Screen.height/2,Screen.width/2.5f,Screen.height/2)," ",home))
+		if(GUI.Button (new Rect (Screen.width/1.67f, Screen.height/2,Screen.width/2.5f,Screen.height/2)," ",home) && hm ==1)
 		{	
 			Resources.UnloadUnusedAssets ();
 			l = 1;

@@ -37,7 +37,7 @@ public class LevelSelectMenu : MonoBehaviour {
         }
 
         // GetFloat yields 0 for a level with no saved score, so the label shows 0.
-        GUI.Label(new Rect(Screen.width / 11.29f, (Screen.height / 1.26f), swidth, swidth / 6), " " + PlayerPrefs.GetFloat("SLScore"), score);
+        GUI.Label(new Rect(Screen.width / 11.29f, (Screen.height / 1.26f), swidth, swidth / 6), " " + PlayerPrefs.GetFloat("SLTTScore"), score);
 
 
         if (GUI.Button(new Rect(Screen.width / 2.9f, Screen.height / 100, twidth, theight), "", gtheme)) {
@@ -48,7 +48,7 @@ public class LevelSelectMenu : MonoBehaviour {
             Resources.UnloadUnusedAssets();
             Application.LoadLevel("GreenMTT");
         }
-        GUI.Label(new Rect(Screen.width / 2.37f, (Screen.height / 1.26f), swidth, swidth / 6), " " + PlayerPrefs.GetFloat("GLScore"), score);
+        GUI.Label(new Rect(Screen.width / 2.37f, (Screen.height / 1.26f), swidth, swidth / 6), " " + PlayerPrefs.GetFloat("GLTTScore"), score);
 
         if (GUI.Button(new Rect(Screen.width / 1.47f, Screen.height / 100, twidth, theight), "", rtheme)) {
             Loading.load = 1;
@@ -59,7 +59,7 @@ public class LevelSelectMenu : MonoBehaviour {
             Application.LoadLevel("RockyMTT");
         }
 
-        GUI.Label(new Rect(Screen.width / 1.32f, (Screen.height / 1.26f), swidth, swidth / 6), " " + PlayerPrefs.GetFloat("RLScore"), score);
+        GUI.Label(new Rect(Screen.width / 1.32f, (Screen.height / 1.26f), swidth, swidth / 6), " " + PlayerPrefs.GetFloat("RLTTScore"), score);
 
     }
 

@@ -70,7 +70,10 @@ public void Start () {
 				Application.LoadLevel("TutLand");
 			}
 			else{
+				if(Stats.TT == 0)
 				Application.LoadLevel("SnowM");
+				else 
+				Application.LoadLevel("SnowMTT");
 			}
 				 
 			
@@ -93,7 +96,10 @@ public void Start () {
 				Application.LoadLevel("TutLand");
 			}
 			else{
+				if(Stats.TT == 0)
 				Application.LoadLevel("GreenM");
+				else 
+				Application.LoadLevel("GreenMTT");
 			}
 		}
 
@@ -113,7 +119,7 @@ public void Start () {
 				Application.LoadLevel("TutLand");
 			}
 			else{
-				// Only the rocky theme has its own time-trial scene.
+				// Each theme has its own time-trial scene.
 				if(Stats.TT == 0)
 				Application.LoadLevel("RockyM");
 				else 

@@ -45,7 +45,7 @@ public class Theme : MonoBehaviour
 		// Owned courses show their best score; locked ones show the price with the coin and lock
 		// icons.
 		if(PlayerPrefs.GetFloat("Snow") > 0){
-			GUI.Label (new Rect(Screen.width/11.29f,Screen.height/1.26f,swidth,swidth/6)," "+PlayerPrefs.GetFloat("SLScore"), score);}
+			GUI.Label (new Rect(Screen.width/11.29f,Screen.height/1.26f,swidth,swidth/6)," "+PlayerPrefs.GetFloat("SLTTScore"), score);}
 		else
 		{			GUI.Label (new Rect(Screen.width/11.29f,Screen.height/1.26f,swidth,swidth/6),"10000 ", score);
 			GUI.Label (new Rect(Screen.width/5.18f,Screen.height/1.26f,Screen.width/38.4f,Screen.width/38.4f)," ", am);
@@ -68,7 +68,7 @@ public class Theme : MonoBehaviour
 			}
 		}
 		if(PlayerPrefs.GetFloat("Green") > 0){
-			GUI.Label (new Rect(Screen.width/2.37f,Screen.height/1.26f,swidth,swidth/6)," "+PlayerPrefs.GetFloat("GLScore"), score);}
+			GUI.Label (new Rect(Screen.width/2.37f,Screen.height/1.26f,swidth,swidth/6)," "+PlayerPrefs.GetFloat("GLTTScore"), score);}
 		else
 		{			GUI.Label (new Rect(Screen.width/2.37f,Screen.height/1.26f,swidth,swidth/6),"10000 ", score);
 			GUI.Label (new Rect(Screen.width/1.9f,Screen.height/1.26f,Screen.width/38.4f,Screen.width/38.4f)," ", am);
@@ -91,7 +91,7 @@ public class Theme : MonoBehaviour
 			}
 		}
 		if(PlayerPrefs.GetFloat("Rock") > 0){
-			GUI.Label (new Rect(Screen.width/1.32f,Screen.height/1.26f,swidth,swidth/6)," "+PlayerPrefs.GetFloat("RLScore"), score);}
+			GUI.Label (new Rect(Screen.width/1.32f,Screen.height/1.26f,swidth,swidth/6)," "+PlayerPrefs.GetFloat("RLTTScore"), score);}
 		else
 		{			GUI.Label (new Rect(Screen.width/1.32f,Screen.height/1.26f,swidth,swidth/6),"10000 ", score);
 			GUI.Label (new Rect(Screen.width/1.16f,Screen.height/1.26f,Screen.width/38.4f,Screen.width/38.4f)," ", am);

@@ -58,8 +58,10 @@ public class Theme1 : MonoBehaviour
 				Destroy(this.gameObject);
 				if(PlayerPrefs.GetFloat("tut")>0)
 					Application.LoadLevel("TutLand");
-				else
+				else if(Stats.TT == 0)
 					Application.LoadLevel("SnowM");
+				else
+					Application.LoadLevel("SnowMTT");
 			}
 			else if(PlayerPrefs.GetFloat("xp") > 4999)
 			{
@@ -89,8 +91,10 @@ public class Theme1 : MonoBehaviour
 				Resources.UnloadUnusedAssets ();
 				if(PlayerPrefs.GetFloat("tut")>0)
 					Application.LoadLevel("TutLand");
-				else
+				else if(Stats.TT == 0)
 					Application.LoadLevel("GreenM");
+				else
+					Application.LoadLevel("GreenMTT");
 			}
 			else if(PlayerPrefs.GetFloat("xp") > 4999)
 			{
@@ -120,8 +124,7 @@ public class Theme1 : MonoBehaviour
 				Stats.level = 2;
 				Resources.UnloadUnusedAssets ();
 				Destroy(this.gameObject);
-				// Only Rock picks a separate scene for TT mode; Snow and Green load the same scene
-				// in both modes.
+				// As with Snow and Green, TT mode picks the course's time-trial scene.
 				if(PlayerPrefs.GetFloat("tut")>0)
 					Application.LoadLevel("TutLand");
 				else if(Stats.TT == 0)

@@ -147,7 +147,7 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void CoursePickerShowsTimeTrialBestsAfterATimeTrialRun()
+	public void CoursePickerShowsTimeTrialBestsAndLoadsTimeTrialScenesAfterATimeTrialRun()
 	{
 		Start("Landscape");
 		foreach (string key in new[] { "Snow", "Green", "Rock" })
@@ -159,16 +159,20 @@ public class MenuTests : Game
 		Stats.TT = 1;
 		Do("frames 1");
 		Assert.Equal(new[] { " 1", " 2", " 3", " 4" }, Texts("score"));
+		Click("stheme");
+		Assert.Equal("SnowMTT", Scene);
 	}
 
 	[Fact]
-	public void TimeTrialPickerBuysACourseForTenThousandThenLoadsIt()
+	public void TimeTrialPickerBuysACourseForTenThousandThenShowsItsTimeTrialBestAndLoadsIt()
 	{
 		Start("Campaign");
 		PlayerPrefs.SetFloat("xp", 12500);
+		PlayerPrefs.SetFloat("RLTTScore", 7);
 		Do("frames 1");
 		Click("rtheme");
 		Assert.Equal(2500, Pref("xp"));
+		Assert.Equal(" 7", Texts("score")[2]);
 		Click("gtheme");
 		Assert.Equal("Campaign", Scene);
 		Click("rtheme");

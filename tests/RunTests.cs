@@ -171,12 +171,14 @@ public class RunTests : Game
 	{
 		Start("SnowMTT");
 		PlayerPrefs.SetFloat("Snow", 1);
+		PlayerPrefs.SetFloat("CScore", 1);
 		Do("frames 600");
 		Assert.Equal(1, Stats.TT);
 		Assert.Equal(1, Count("chkpt(Clone)"));
 		Do("crash t", "frames 1");
 		Assert.Equal("Gameover", Scene);
-		Click("Theme");
+		Click("Home");
+		Click("arcade");
 		Click("stheme");
 		Assert.Equal("SnowM", Scene);
 		Do("frames 600");
