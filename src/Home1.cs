@@ -8,13 +8,13 @@ public class Home1 : MonoBehaviour
 {
 	[System.NonSerialized]
 
-	public static float Credits;
+	public static float c;
 	[System.NonSerialized]
-	public static float Lives;
+	public static float l;
 	[System.NonSerialized]
-	public static float AccuracyBonus;
+	public static float ac;
 	[System.NonSerialized]
-	public static float AudioOffset;
+	public static float ao;
 	public GUIStyle home ;
 	public GUIStyle Gmode ;
 	public GUIStyle diver ;
@@ -47,8 +47,8 @@ public class Home1 : MonoBehaviour
 		CityMovement.playerz = -555;
 		Stats.de = 0;
 		Stats.level = 0;
-		Credits = 0;
-		Lives = 0;
+		c = 0;
+		l = 0;
 		MenuReady = 1;
 		// Font scales with screen width: 960 pixels gives 40.
 		text.fontSize = Screen.width/24;
