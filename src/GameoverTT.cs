@@ -619,10 +619,4 @@ public class GameoverTT : MonoBehaviour
 		if (Stats.campaign == 39) Application.LoadLevel("Lvl40");
 		if (Stats.campaign == 40) Application.LoadLevel("Campaign");
 	}
-
-	public virtual void Main()
-	{
-	}
-
-	public GameoverTT() {}
 }

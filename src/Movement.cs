@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Boo;
-using Boo.Lang;
 [Serializable]
 public class Movement : MonoBehaviour
 {
@@ -140,9 +138,5 @@ public class Movement : MonoBehaviour
 				}
 			}
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Boo;
-using Boo.Lang;
 [Serializable]
 public class PCollision : MonoBehaviour
 {
@@ -282,9 +280,5 @@ public class PCollision : MonoBehaviour
 	public virtual void OnApplicationPause()
 	{
 		Stats.p = 1;
-	}
-
-	public virtual void Main()
-	{
 	}
 }

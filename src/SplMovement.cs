@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Boo;
-using Boo.Lang;
 [Serializable]
 public class SplMovement : MonoBehaviour
 {
@@ -51,9 +49,5 @@ public class SplMovement : MonoBehaviour
 				Loading.load = 1;
 			}
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Boo;
-using Boo.Lang;
 [Serializable]
 public class Wingmovement : MonoBehaviour
 {
@@ -47,9 +45,5 @@ public class Wingmovement : MonoBehaviour
 				plus = 0f;
 			}
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Boo;
-using Boo.Lang;
 [Serializable]
 public class wingtop : MonoBehaviour
 {
@@ -45,9 +43,5 @@ public class wingtop : MonoBehaviour
 				plus = 0f;
 			}
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }
