@@ -71,7 +71,7 @@ public class GameScreenGUI : MonoBehaviour {
 				PlayerPrefs.SetFloat("revive",PlayerPrefs.GetFloat("revive")-1);
 				
 				// The new player is spawned at this object's position and rotation.
-				GameObject clone = (GameObject)Instantiate(player,transform.position,transform.rotation);
+				Instantiate(player,transform.position,transform.rotation);
 				Stats.p = 0;		
 				// The revived player starts with a shield, with sTimer set to 5 and sh set to 1.
 				PCollision.sTimer = 5;

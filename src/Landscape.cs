@@ -62,10 +62,9 @@ public class Landscape : MonoBehaviour
         oy = 0;
         oz = 0;
         obspos = new Vector3(0, oy, oz);
-        GameObject LP1;
         // The first segment is placed at the origin; later segments follow it in steps of 8000
         // along z.
-        LP1 = (GameObject)Instantiate(mset1, obspos, mset1.transform.rotation);
+        Instantiate(mset1, obspos, mset1.transform.rotation);
         oTimer = 30;
     }
 

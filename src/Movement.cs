@@ -113,7 +113,7 @@ public class Movement : MonoBehaviour
 			// Device tilt mirrors the arrow keys: x below -acs steers left, above acs steers
 			// right, with the same bank limit and shift.
 			iPx = Input.acceleration.x;
-			if (iPx < 0f - acs)
+			if (iPx < -acs)
 			{
 				if (!(this.transform.rotation.z >= 0.25f))
 				{
