@@ -72,7 +72,7 @@ public class PCollision : MonoBehaviour
         // 2*10+10 = 30.
         mtime = PlayerPrefs.GetFloat("mtimer") * 10 + 10;
         stime = PlayerPrefs.GetFloat("stimer") * 10 + 10;
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 
 	public virtual void OnCollisionEnter(Collision collision)

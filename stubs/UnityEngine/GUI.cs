@@ -54,4 +54,9 @@ namespace UnityEngine
 		public static int height => 1080;
 		public static int sleepTimeout;
 	}
+
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
 }
